@@ -2,10 +2,10 @@ using System;
 using System.Linq;
 using Autodesk.Revit.UI;
 using Autodesk.Revit.DB;
-using Autodesk.Revit.DB.Analysis;
 using Autodesk.Revit.Attributes;
 using System.Windows.Forms;
 using Autodesk.Windows;
+using RibbonPanel = Autodesk.Windows.RibbonPanel;
 
 namespace ShowGridNumber
 {

@@ -1,0 +1,7 @@
+namespace ShowGridNumber
+{
+    public enum ElemType
+    {
+        Grid
+    }
+}
