@@ -60,7 +60,7 @@ namespace ShowGridNumber
                     }
                 }
 
-                using (Transaction trans = new Transaction(uiDoc.Document, "open annotaion"))
+                if (cmdId != null) using (Transaction trans = new Transaction(uiDoc.Document, "open annotaion"))
                 {
                     trans.Start();
                     RevitCommandId commandId = RevitCommandId.LookupCommandId(cmdId);
