@@ -8,11 +8,11 @@ namespace ShowGridNumber
 {
 	public class ShowGridLevelNumOKForm : Form
 	{
-		private IContainer layelOKcomponents = null;
+		private IContainer components = null;
 
-		private Label lableText;
+		private Label lblTip;
 
-		private Button bttnOK;
+		private Button btnOK;
 
 		public CheckBox chkShowLink;
 
@@ -35,33 +35,33 @@ namespace ShowGridNumber
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool disposing)
 		{
-			if (disposing && layelOKcomponents != null)
-				{layelOKcomponents.Dispose();}
+			if (disposing && components != null)
+				{components.Dispose();}
 			base.Dispose(disposing);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void InitializeComponent()
 		{
-			lableText = new Label();
-			bttnOK = new Button();
+			lblTip = new Label();
+			btnOK = new Button();
 			chkShowLink = new CheckBox();
 			SuspendLayout();
-			lableText.AutoSize = true;
-			lableText.Font = new Font("宋体", 9f);
-			lableText.Location = new Point(31, 31);
-			lableText.Name = "Tip";
-			lableText.Size = new Size(92, 17);
-			lableText.TabIndex = 0;
-			lableText.Text = "点击确认后...";
-			bttnOK.DialogResult = DialogResult.OK;
-			bttnOK.Font = new Font("宋体", 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
-			bttnOK.Location = new Point(70, 111);
-			bttnOK.Name = "OK";
-			bttnOK.Size = new Size(78, 28);
-			bttnOK.TabIndex = 1;
-			bttnOK.Text = "确认";
-			bttnOK.UseVisualStyleBackColor = true;
+			lblTip.AutoSize = true;
+			lblTip.Font = new Font("宋体", 9f);
+			lblTip.Location = new Point(31, 31);
+			lblTip.Name = "Tip";
+			lblTip.Size = new Size(92, 17);
+			lblTip.TabIndex = 0;
+			lblTip.Text = "点击确认后...";
+			btnOK.DialogResult = DialogResult.OK;
+			btnOK.Font = new Font("宋体", 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
+			btnOK.Location = new Point(70, 111);
+			btnOK.Name = "OK";
+			btnOK.Size = new Size(78, 28);
+			btnOK.TabIndex = 1;
+			btnOK.Text = "确认";
+			btnOK.UseVisualStyleBackColor = true;
 			chkShowLink.AutoSize = true;
 			chkShowLink.Location = new Point(9, 68);
 			chkShowLink.Name = "chkShowLink";
@@ -73,8 +73,8 @@ namespace ShowGridNumber
 			AutoScaleMode = AutoScaleMode.Font;
 			ClientSize = new Size(158, 149);
 			Controls.Add(chkShowLink);
-			Controls.Add(bttnOK);
-			Controls.Add(lableText);
+			Controls.Add(btnOK);
+			Controls.Add(lblTip);
 			KeyPreview = true;
 			MaximizeBox = false;
 			MinimizeBox = false;
