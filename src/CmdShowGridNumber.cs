@@ -13,7 +13,6 @@ namespace ShowGridNumber
     public class CmdShowGridNumber:IExternalCommand
     {
         #region IExternalCommand 成员
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public Result Execute(ExternalCommandData commandData, ref string message, ElementSet elements)
         {
             // When ShowGridApplication.isExist is set, the toggle goes through a ribbon command

@@ -16,7 +16,6 @@ namespace ShowGridNumber
 
         public bool InLinkDoc { get; private set; }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DrawElement(Element elem, ElemType type, bool bLink, Curve cvGrid)
         {
             DrawElem = elem;

@@ -1,7 +1,6 @@
 using WelviVio.LIB;
 using System.ComponentModel;
 using System.Drawing;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace ShowGridNumber
@@ -16,14 +15,12 @@ namespace ShowGridNumber
 
 		public CheckBox chkShowLink;
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public ShowGridLevelNumOKForm()
 		{
 			InitializeComponent();
 			new HYProcessTools().ShowInTaskbarChange(this);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ShowGridLevelNumOK_KeyDown(object o, KeyEventArgs e)
 		{
 			if (e.KeyCode == Keys.Escape)
@@ -32,7 +29,6 @@ namespace ShowGridNumber
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && components != null)
@@ -40,7 +36,6 @@ namespace ShowGridNumber
 			base.Dispose(disposing);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void InitializeComponent()
 		{
 			lblTip = new Label();

@@ -16,7 +16,6 @@ namespace ShowGridNumber
         public Line ViewOutLine { get; private set; }
         public OutLineSide OutlineSide { get; private set; }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ViewOutLineInfo(Line lnViewOutline, OutLineSide outLineSide)
         {
             ViewOutLine = lnViewOutline;

@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Globalization;
 using System.Resources;
-using System.Runtime.CompilerServices;
 
 namespace ShowGridNumber.Properties
 {
@@ -16,7 +15,6 @@ namespace ShowGridNumber.Properties
 
 		private static CultureInfo resourceCulture;
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal Resources()
 		{
 		}
@@ -24,7 +22,6 @@ namespace ShowGridNumber.Properties
 		[EditorBrowsable(EditorBrowsableState.Advanced)]
 		internal static ResourceManager ResourceManager
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				if (resourceMan == null)
@@ -38,19 +35,16 @@ namespace ShowGridNumber.Properties
 		[EditorBrowsable(EditorBrowsableState.Advanced)]
 		internal static CultureInfo Culture
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return resourceCulture;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				resourceCulture = value;
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static Bitmap LoadBitmap()
 		{
 			return (Bitmap)ResourceManager.GetObject("ShowGridNum", resourceCulture);
